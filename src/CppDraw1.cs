@@ -44,4 +44,17 @@ private void Form_Paint(Object pSender, PaintEventArgs pe)
 {
    Sakuzu();
 }
+private void Setup_Menu()
+{
+   mnu = new MainMenu();
+   fileMenu = mnu.MenuItems.Add("ファイル(&F)");
+   printItem = fileMenu.MenuItems.Add("印刷(&P)", delegate { Module1.Insatsu(this); });
+   exitItem = fileMenu.MenuItems.Add("終了(&X)", delegate { Close(); });
+   this.Menu = mnu;
+}
+
+private void Sakuzu()
+{
+   CppDraw.Sakuzu(this, "地 震 時", Module1.b2, font1, font2);
+}
 }

@@ -5,7 +5,7 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Collections;
 
-public partial class CppForm : Form
+public partial class CppForm1 : Form
 {
     public Point p1, p2;
     GroupBox gbox1;
@@ -30,7 +30,7 @@ public partial class CppForm : Form
     MenuItem fileMenu;
 
 
-    public CppForm() 
+    public CppForm1() 
     {
             Text = "構造計算ー3";
             FormBorderStyle = FormBorderStyle.Fixed3D;
@@ -324,6 +324,16 @@ public partial class CppForm : Form
         }
 
 
+    }
+
+
+    void Radio_Clicked(Object pSender, EventArgs pArgs)
+    {
+        if (rb1.Checked) Module1.KUI = 1;
+        if (rb2.Checked) Module1.KUI = 2;
+        if (rb3.Checked) Module1.KUI = 3;
+        if (rb4.Checked) Module1.KUI = 4;
+        if (rb5.Checked) Module1.KUI = 5;
     }
 
 

@@ -39,4 +39,23 @@ internal partial class CppForm18: Form
 		Module1.k33 = Module1.k13;
 		Module1.k34 = Module1.k14;
 	}
+
+	private void Setup_Menu()
+	{
+		menu = new MainMenu();
+		fileMenu = menu.MenuItems.Add("ファイル(&F)");
+		printItem = fileMenu.MenuItems.Add("印刷(&P)", delegate { Module1.Insatsu(this); });
+		exitItem = fileMenu.MenuItems.Add("終了(&X)", delegate { Close(); });
+		this.Menu = menu;
+	}
+
+	private void Form_Paint(System.Object pSender, System.Windows.Forms.PaintEventArgs pe)
+	{
+		Sakuzu();
+	}
+
+	private void Sakuzu()
+	{
+		CppForm16.Sakuzu(this, "地 震 時", font1, font2);
+	}
 }

@@ -144,6 +144,19 @@ private void Sakuzu()
    // The Graphics is disposed here because it was created in this method.
    g.Dispose();
 }
+private void Setup_Menu()
+{
+   menu = new MainMenu();
+   fileMenu = menu.MenuItems.Add("ファイル(&F)");
+   printItem = fileMenu.MenuItems.Add("印刷(&P)", delegate
+   {
+      PrintDocument pd = new PrintDocument();
+      pd.PrintPage += new PrintPageEventHandler(this.PrintAPage);
+      pd.Print();
+   });
+   exitItem = fileMenu.MenuItems.Add("終了(&X)", delegate { Close(); });
+   this.Menu = menu;
+}
 /// <summary>
 /// Paint only triggers the redraw; the arguments are not used.
 /// </summary>

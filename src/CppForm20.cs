@@ -19,6 +19,18 @@ internal class CppForm20: Form
 	MainMenu menu;
 	private MenuItem fileMenu;
 	private MenuItem item_p5;
+
+	public CppForm20()
+	{
+		this.Text = "構造計算　－20　";
+		Setup_Combo();
+		Size size = new Size(600, 500);
+		base.Size = size;
+		list = new ArrayList();
+		this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_Paint);
+		font1 = new Font("MS 明朝", 3f, FontStyle.Regular, GraphicsUnit.Millimeter);
+		font2 = new Font("MS 明朝", 4f, FontStyle.Regular, GraphicsUnit.Millimeter);
+	}
 	
 	/// <summary>
 	/// The two notes at y 400 and 420 explain both combo choices, and this text is fixed.

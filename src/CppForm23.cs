@@ -33,4 +33,18 @@ internal partial class CppForm23: Form
 	{
 		Sakuzu();
 	}
+
+	private void Setup_Menu()
+	{
+		mnu = new MainMenu();
+		fileMenu = mnu.MenuItems.Add("ファイル(&F)");
+		printItem = fileMenu.MenuItems.Add("印刷(&P)", delegate { Module1.Insatsu(this); });
+		exitItem = fileMenu.MenuItems.Add("終了(&X)", delegate { Close(); });
+		this.Menu = mnu;
+	}
+
+	private void Sakuzu()
+	{
+		CppForm22.Sakuzu(this, "地 震 時", font1, font2);
+	}
 }

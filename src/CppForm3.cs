@@ -410,6 +410,12 @@ public partial class CppForm3 : Form
 			if (combo6.SelectedIndex == 3) { Module1.Kui = 3; Module1.Pls = 10.0; }
 		}
 	}
+	void Radio_Clicked(object pSender, System.EventArgs pArgs)
+	{
+		if (rb7.Checked) { Module1.Sen = 1; }
+		if (rb8.Checked) { Module1.Sen = 2; }
+		if (rb9.Checked) { Module1.Sen = 3; }
+	}
 	void Setup_TextBox()
 	{
 		text2 = new TextBox();

@@ -34,6 +34,19 @@ class CppForm5 : Form
 	private MenuItem item_p1, item_p2, item_p3;
 	private MenuItem item_p4, item_p5, item_p6;
 
+	public CppForm5()
+	{
+		this.Text = "構造計算　－5　";
+		this.FormBorderStyle = FormBorderStyle.Fixed3D;
+		Setup_Combo();
+		Size size = new Size(800, 750);
+		this.Size = size;
+		list = new System.Collections.ArrayList();
+		this.Paint += new PaintEventHandler(Form_Paint);
+		font1 = new Font("MS 明朝", 3, FontStyle.Regular, GraphicsUnit.Millimeter);
+		font2 = new Font("MS 明朝", 4, FontStyle.Regular, GraphicsUnit.Millimeter);
+	}
+
 	/// <summary>
 	/// Labels get a ◎ while their stored value is still 0. Paint reads Module1 on every call, so a
 	/// label updates only when the form is repainted.

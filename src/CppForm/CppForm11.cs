@@ -378,6 +378,25 @@ namespace CppForm
 		}
 
 		/// <summary>
+		/// Draws one pile of the reference plan, a circle centred on p1.
+		/// </summary>
+		private void EN()
+		{
+			Pen pen = new Pen(Color.Black, 1f);
+			Graphics graphics = CreateGraphics();
+			graphics.DrawEllipse(pen, this.p1.X - 10, this.p1.Y - 10, 20, 20);
+		}
+
+		private void Setup_Menu()
+		{
+			this.mnu = new MainMenu();
+			this.fileMenu = this.mnu.MenuItems.Add("ファイル(&F)");
+			this.printItem = this.fileMenu.MenuItems.Add("印刷(&P)", delegate { Module1.Insatsu(this); });
+			this.exitItem = this.fileMenu.MenuItems.Add("終了(&X)", delegate { Close(); });
+			Menu = this.mnu;
+		}
+
+		/// <summary>
 		/// In both lists index 0 is the "選択" placeholder, and index n stands for n rows or columns,
 		/// from 1 to 20. The selected index itself is stored in YN and XN.
 		/// </summary>

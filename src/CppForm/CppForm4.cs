@@ -90,6 +90,83 @@ namespace CppForm
 		private MenuItem item_p5;
 
 		/// <summary>
+		/// Load input screen, 常時 while Module1.HAN1 is 0, else 地震時.
+		/// </summary>
+		public CppForm4()
+		{
+			Text = "構造計算　－6　";
+			FormBorderStyle = FormBorderStyle.Fixed3D;
+			Size size = new Size(1000, 720);
+			Size = size;
+			this.list = new ArrayList();
+			this.font1 = new Font("MS 明朝", 3f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			this.font2 = new Font("MS 明朝", 4f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			Setup_Combo();
+			Paint += new PaintEventHandler(Form_Paint);
+		}
+
+		/// <summary>
+		/// Each load is entered as 8 digits, the most significant first: combo1–8 Vo, combo9–16 Ho
+		/// and combo17–24 Mo. The commas of Form_Paint fall after the 2nd and the 5th digit.
+		/// </summary>
+		private void Setup_Combo()
+		{
+			int[] x0 = { 48, 338, 658 };
+			ComboBox[] c = new ComboBox[24];
+			for (int i = 0; i < 24; i++)
+			{
+				c[i] = new ComboBox();
+				c[i].DropDownStyle = ComboBoxStyle.DropDownList;
+				Size size = new Size(28, 25);
+				c[i].Size = size;
+				Point location = new Point(x0[i / 8] + 30 * (i % 8) + (i % 8 >= 2 ? 10 : 0) + (i % 8 >= 5 ? 10 : 0), 145);
+				c[i].Location = location;
+				for (int j = 0; j <= 9; j++)
+				{
+					c[i].Items.Add(j.ToString());
+				}
+				Controls.Add(c[i]);
+				c[i].SelectedIndexChanged += new System.EventHandler(Combo_SelChanged);
+			}
+			this.combo1 = c[0]; this.combo2 = c[1]; this.combo3 = c[2]; this.combo4 = c[3];
+			this.combo5 = c[4]; this.combo6 = c[5]; this.combo7 = c[6]; this.combo8 = c[7];
+			this.combo9 = c[8]; this.combo10 = c[9]; this.combo11 = c[10]; this.combo12 = c[11];
+			this.combo13 = c[12]; this.combo14 = c[13]; this.combo15 = c[14]; this.combo16 = c[15];
+			this.combo17 = c[16]; this.combo18 = c[17]; this.combo19 = c[18]; this.combo20 = c[19];
+			this.combo21 = c[20]; this.combo22 = c[21]; this.combo23 = c[22]; this.combo24 = c[23];
+		}
+
+		/// <summary>
+		/// The changed load is read again from all 8 of its combos; an unselected one counts 0.
+		/// </summary>
+		private void Combo_SelChanged(object pSender, System.EventArgs pArgs)
+		{
+			ComboBox[] c = { combo1, combo2, combo3, combo4, combo5, combo6, combo7, combo8, combo9, combo10, combo11, combo12,
+				combo13, combo14, combo15, combo16, combo17, combo18, combo19, combo20, combo21, combo22, combo23, combo24 };
+			int k = System.Array.IndexOf(c, pSender) / 8;
+			double v = 0.0;
+			for (int i = 0; i < 8; i++)
+			{
+				v = v * 10 + System.Math.Max(c[k * 8 + i].SelectedIndex, 0);
+			}
+			if (k == 0)
+			{
+				MessageBox.Show("鉛直力 Vo(KN)");
+				if (Module1.HAN1 == 0) Module1.V1 = v; else Module1.V2 = v;
+			}
+			if (k == 1)
+			{
+				MessageBox.Show("水平力 Ho(KN)");
+				if (Module1.HAN1 == 0) Module1.Ho1 = v; else Module1.Ho2 = v;
+			}
+			if (k == 2)
+			{
+				MessageBox.Show("モーメント Mo(KN・m)");
+				if (Module1.HAN1 == 0) Module1.M1 = v; else Module1.M2 = v;
+			}
+		}
+
+		/// <summary>
 		/// Draws the fixed labels of the load input screen. Module1.HAN1 selects the layout: 0
 		/// draws the normal-condition screen, any other value the seismic one. Module1.n5 greater
 		/// than 1 counts as a repeat visit.
