@@ -60,21 +60,22 @@ static class Module1
 	}
 
 	/// <summary>
-	/// Prints the window as it stands on the screen: the pages draw with CreateGraphics, so their
-	/// text is only on the screen.
+	/// Prints the part of the window that stands on the screen: the pages draw with CreateGraphics,
+	/// so their text is only on the screen.
 	/// </summary>
 	public static void Insatsu(Form f)
 	{
-		Bitmap bmp = new Bitmap(f.ClientSize.Width, f.ClientSize.Height);
+		Rectangle r = Rectangle.Intersect(f.RectangleToScreen(f.ClientRectangle), Screen.FromControl(f).Bounds);
+		Bitmap bmp = new Bitmap(r.Width, r.Height);
 		Graphics g = Graphics.FromImage(bmp);
-		g.CopyFromScreen(f.PointToScreen(Point.Empty), Point.Empty, f.ClientSize);
+		g.CopyFromScreen(r.Location, Point.Empty, r.Size);
 		g.Dispose();
 		PrintDocument pd = new PrintDocument();
 		pd.PrintPage += delegate(object pSender, PrintPageEventArgs pe)
 		{
 			Rectangle m = pe.MarginBounds;
-			float r = Math.Min((float)m.Width / bmp.Width, (float)m.Height / bmp.Height);
-			pe.Graphics.DrawImage(bmp, m.X, m.Y, bmp.Width * r, bmp.Height * r);
+			float k = Math.Min((float)m.Width / bmp.Width, (float)m.Height / bmp.Height);
+			pe.Graphics.DrawImage(bmp, m.X, m.Y, bmp.Width * k, bmp.Height * k);
 		};
 		pd.Print();
 		bmp.Dispose();
