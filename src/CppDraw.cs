@@ -99,7 +99,7 @@ internal static void Sakuzu(Form f, string s, double b, Font font1, Font font2)
    p2.X = 560;  p2.Y = 140 + (int)(h * sy) + 15;
    g.DrawString("地表面 M ＝ " + M0.ToString("0.00") + " (KN・m)", font1, Brushes.Black, p2);
    p2.X = 560;  p2.Y = 140 + (int)((h + zm) * sy) + 30;
-   g.DrawString("地中部最大 M ＝ " + Mm.ToString("0.00") + " (KN・m)　 z ＝ " + zm.ToString("0.00") + " (m)", font1, Brushes.Black, p2);
+   g.DrawString("地中部最大 M ＝ " + Mm.ToString("0.00") + " (KN・m)\n　　　　　 z ＝ " + zm.ToString("0.00") + " (m)", font1, Brushes.Black, p2);
    g.Dispose();
 }
 }

@@ -62,7 +62,7 @@ namespace CppForm
 		{
 			Sakuzu();
 		}
-	
+
 		/// <summary>
 		/// Section of the steel pipe: stores Ap, Ip, Zp, EI, σa and the pile's own weight in Module1.
 		/// </summary>
