@@ -101,5 +101,7 @@ internal static void Sakuzu(Form f, string s, double b, Font font1, Font font2)
    p2.X = 560;  p2.Y = 140 + (int)((h + zm) * sy) + 30;
    g.DrawString("地中部最大 M ＝ " + Mm.ToString("0.00") + " (KN・m)\n　　　　　 z ＝ " + zm.ToString("0.00") + " (m)", font1, Brushes.Black, p2);
    g.Dispose();
+   p1.Dispose();
+   p3.Dispose();
 }
 }

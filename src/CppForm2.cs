@@ -256,5 +256,6 @@ private void PrintAPage(Object pSender, PrintPageEventArgs pe)
    p2.X=70;  p2.Y=695;
    PointF PrXX = (PointF)p2;
    g.DrawString("14．最終に「データーの訂正をする」を選択すると再初の選択入力場面に戻りますので、画面に従って\n  必要であればデーターを再選択入力してください。99回まで繰り返すことが出来ます。", font1, Brushes.Black,PrXX);
+   p1.Dispose();
 }
 }

@@ -80,7 +80,7 @@ internal class CppForm20: Form
 	{
 		if (pSender == combo1)
 		{
-			MessageBox.Show("データー訂正する。");
+			MessageBox.Show(combo1.SelectedIndex == 0 ? "データー訂正する。" : "データー訂正しない。");
 			Module1.Mo = combo1.SelectedIndex;
 			if (Module1.Mo == 0)
 			{

@@ -136,11 +136,8 @@ public partial class CppForm3 : Form
 		gbox2.Controls.Add(rb9);//gbox2内にRadioボタンを所置
 		this.Controls.Add(gbox2);//form内にGroupBox2を所置
 		rb7.Click += new System.EventHandler(Radio_Clicked);//クリックを検出
-		Module1.Sen = 1;
 		rb8.Click += new System.EventHandler(Radio_Clicked);//クリックを検出
-		Module1.Sen = 2;
 		rb9.Click += new System.EventHandler(Radio_Clicked);//クリックを検出
-		Module1.Sen = 0;
 	}
 	void Setup_Combo()
 	{

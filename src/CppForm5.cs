@@ -301,9 +301,9 @@ class CppForm5 : Form
 			else
 			{
 				// H3 goes in steps of 0.1 m from index 1, so index = H3 * 10; H3 = 1.2 gives index
-				// 12. The cast truncates, so a stored value like 1.2 that lands just under 12
-				// after scaling can select the row below.
-				combo2.SelectedIndex = (int)(Module1.H3 * 10);
+				// 12. The product is rounded, so a value that lands just under 12 after scaling
+				// still selects its own row.
+				combo2.SelectedIndex = (int)Math.Round(Module1.H3 * 10);
 			}
 			this.Controls.Add(combo2);
 			combo2.SelectedIndexChanged += new EventHandler(Combo_SelChanged);
@@ -560,10 +560,8 @@ class CppForm5 : Form
 		// including when the user picks a prompt row again.
 		if (pSender == combo1)
 		{
-			// This test is not the same as the label test in Form_Paint and Setup_Combo. With Sen
-			// == 1 and KUI other than 4 or 5, the label says "design N value" while this message
-			// says plain "N value".
-			if (Module1.KUI == 1 || Module1.KUI == 2 || ((Module1.KUI == 4 || Module1.KUI == 5) && Module1.Sen == 1))
+			// The same test as the label in Form_Paint and the caption row in Setup_Combo.
+			if (Module1.KUI == 1 || Module1.KUI == 2 || Module1.Sen == 1)
 			{
 				MessageBox.Show("杭先端設計N値 (回)");
 			}
@@ -572,9 +570,9 @@ class CppForm5 : Form
 				MessageBox.Show("杭先端N値 (回)");
 			}
 			// Inverse of the "N1 + 1" offset used when the list is built: index 6 stores N1 = 5.
-			// Choosing the caption row (index 0) stores -1 and choosing the prompt row (index 1)
-			// stores 0, which the paint code treats as "not yet chosen".
-			Module1.N1 = combo1.SelectedIndex - 1;
+			// Choosing the caption row (index 0) or the prompt row (index 1) stores 0, which the
+			// paint code treats as "not yet chosen".
+			Module1.N1 = Math.Max(combo1.SelectedIndex - 1, 0);
 		}
 		if (pSender == combo2)
 		{

@@ -43,8 +43,10 @@ public class InputTests
 	{
 		Ui.On(delegate
 		{
-			Module1.KUI = 1; Module1.W6 = 8; Module1.N1 = 0; Module1.H3 = 0; Module1.t5 = 0; Module1.Z6 = 0;
+			Module1.KUI = 1; Module1.W6 = 8; Module1.N1 = 5; Module1.H3 = 0; Module1.t5 = 0; Module1.Z6 = 0;
 			CppForm5 f = Ui.Show(new CppForm5());
+			Ui.Choose(f, "combo1", 0);
+			Assert.Equal(0.0, Module1.N1);
 			Ui.Choose(f, "combo1", 21);
 			Ui.Choose(f, "combo2", 30);
 			Ui.Choose(f, "combo6", 2);

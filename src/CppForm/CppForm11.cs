@@ -59,6 +59,8 @@ namespace CppForm
 			Graphics graphics = CreateGraphics();
 			graphics.DrawLine(pen, this.p1.X, this.p1.Y, this.p1.X - 5, this.p1.Y - 2);
 			graphics.DrawLine(pen, this.p1.X, this.p1.Y, this.p1.X - 5, this.p1.Y + 2);
+			pen.Dispose();
+			graphics.Dispose();
 		}
 
 		/// <summary>
@@ -70,6 +72,8 @@ namespace CppForm
 			Graphics graphics = CreateGraphics();
 			graphics.DrawLine(pen, this.p1.X, this.p1.Y, this.p1.X + 5, this.p1.Y - 2);
 			graphics.DrawLine(pen, this.p1.X, this.p1.Y, this.p1.X + 5, this.p1.Y + 2);
+			pen.Dispose();
+			graphics.Dispose();
 		}
 
 		/// <summary>
@@ -231,6 +235,9 @@ namespace CppForm
 			graphics.DrawLine(pen3, 200, 350, 350, 350);
 			graphics.DrawLine(pen3, 200, 400, 350, 400);
 			graphics.Dispose();
+			pen.Dispose();
+			pen2.Dispose();
+			pen3.Dispose();
 			Graphics graphics2 = CreateGraphics();
 			this.p2.X = 220;
 			this.p2.Y = 30;
@@ -361,7 +368,7 @@ namespace CppForm
 			this.p2.X = 550;
 			this.p2.Y = 430;
 			PointF pointF29 = this.p2;
-			graphics2.DrawString("(X2 座標　＝ー(L3 + L2/2) (m)　: ( 6本)", this.font1, Brushes.Black, pointF29);
+			graphics2.DrawString("(X4 座標　＝ー(L3 + L2/2) (m)　: ( 6本)", this.font1, Brushes.Black, pointF29);
 			if (Module1.n5 == 1)
 			{
 				this.p2.X = 100;
@@ -385,6 +392,8 @@ namespace CppForm
 			Pen pen = new Pen(Color.Black, 1f);
 			Graphics graphics = CreateGraphics();
 			graphics.DrawEllipse(pen, this.p1.X - 10, this.p1.Y - 10, 20, 20);
+			pen.Dispose();
+			graphics.Dispose();
 		}
 
 		private void Setup_Menu()

@@ -108,6 +108,7 @@ namespace CppForm
 			this.p2.Y = 700;
 			graphics.DrawString("❋右上の☒をクッリクして次に進んで下さい", this.font1, Brushes.Black, this.p2);
 			graphics.Dispose();
+			pen.Dispose();
 		}
 	}
 }
