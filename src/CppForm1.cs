@@ -124,28 +124,28 @@ public partial class CppForm1 : Form
             gbox1.Location = location1;
 
 
-            RadioButton rb1_1 = rb1 = new RadioButton();
+            rb1 = new RadioButton();
             rb1.Text = "打込み鋼管杭";
             Point p1_1 = new Point(10,15);
             rb1.Location = p1_1;
 
 
-            RadioButton rb1_2 = rb2 = new RadioButton();
+            rb2 = new RadioButton();
             rb2.Text = "打ち込みPHC杭";
             Point p1_2 = new Point(10, 40);
             rb2.Location = p1_2;
 
-            RadioButton rb1_3 = rb3 = new RadioButton();
+            rb3 = new RadioButton();
             rb3.Text = "場所打ち杭";
             Point p1_3 = new Point(10,65);
             rb3.Location = p1_3;
 
-            RadioButton rb1_4 = rb4 = new RadioButton();
+            rb4 = new RadioButton();
             rb4.Text = "中堀鋼管杭";
             Point p1_4 = new Point(10, 90);
             rb4.Location = p1_4;
 
-            RadioButton rb1_5 = rb5 = new RadioButton();
+            rb5 = new RadioButton();
             rb5.Text = "中堀PHC杭";
             Point p1_5 = new Point(10, 115);
             rb5.Location = p1_5;

@@ -40,16 +40,13 @@ internal class CppForm20: Form
 		Graphics g = pe.Graphics;
 		p2.X = 100;
 		p2.Y = 20;
-		System.Drawing.PointF pp = p2;
-		g.DrawString("設計条件入力データーの訂正", font2, Brushes.Black, pp);
+		g.DrawString("設計条件入力データーの訂正", font2, Brushes.Black, p2);
 		p2.X = 100;
 		p2.Y = 400;
-		System.Drawing.PointF pp3 = p2;
-		g.DrawString("❋データーの訂正をしないを選択すると終了します。", font1, Brushes.Black, pp3);
+		g.DrawString("❋データーの訂正をしないを選択すると終了します。", font1, Brushes.Black, p2);
 		p2.X = 100;
 		p2.Y = 420;
-		System.Drawing.PointF pp2 = p2;
-		g.DrawString("❋データーの訂正をするを選択すると入力場面に戻ります。", font1, Brushes.Black, pp2);
+		g.DrawString("❋データーの訂正をするを選択すると入力場面に戻ります。", font1, Brushes.Black, p2);
 	}
 	
 	private void Setup_Combo()
@@ -57,13 +54,11 @@ internal class CppForm20: Form
 		// Mo starts at 0 to match the default selection, since setting SelectedIndex happens
 		// before the handler is attached and raises no change.
 		Module1.Mo = 0;
-		ComboBox comb = new ComboBox();
-		combo1 = comb;
-		comb.DropDownStyle = ComboBoxStyle.DropDownList;
-		Point p;
-		Size s = new Size((int)(150), (int)(10));
+		combo1 = new ComboBox();
+		combo1.DropDownStyle = ComboBoxStyle.DropDownList;
+		Size s = new Size(150, 10);
 		combo1.Size = s;
-		p = new Point((int)(100), (int)(70));
+		Point p = new Point(100, 70);
 		combo1.Location = p;
 		combo1.Items.Add("データーの訂正をする。");
 		combo1.Items.Add("データーの訂正をしない。");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace CppForm
@@ -241,24 +240,19 @@ namespace CppForm
 			Graphics graphics2 = CreateGraphics();
 			this.p2.X = 220;
 			this.p2.Y = 30;
-			PointF pointF = this.p2;
-			graphics2.DrawString("(杭配置参考図)", this.font2, Brushes.Black, pointF);
+			graphics2.DrawString("(杭配置参考図)", this.font2, Brushes.Black, this.p2);
 			this.p2.X = 650;
 			this.p2.Y = 30;
-			PointF pointF2 = this.p2;
-			graphics2.DrawString("(杭 配 置 入 力）", this.font2, Brushes.Black, pointF2);
+			graphics2.DrawString("(杭 配 置 入 力）", this.font2, Brushes.Black, this.p2);
 			this.p2.X = 550;
 			this.p2.Y = 80;
-			PointF pointF3 = this.p2;
-			graphics2.DrawString("杭の配置列数を入力してください。", this.font1, Brushes.Black, pointF3);
+			graphics2.DrawString("杭の配置列数を入力してください。", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 100;
 			this.p2.Y = 650;
-			PointF pointF4 = this.p2;
-			graphics2.DrawString("❋印刷する場合は左上のファイル(F)・印刷(P)を順にクリックして下さい", this.font1, Brushes.Black, pointF4);
+			graphics2.DrawString("❋印刷する場合は左上のファイル(F)・印刷(P)を順にクリックして下さい", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 100;
 			this.p2.Y = 670;
-			PointF pointF5 = this.p2;
-			graphics2.DrawString("❋右上の☒をクッリクして次に進んで下さい", this.font1, Brushes.Black, pointF5);
+			graphics2.DrawString("❋右上の☒をクッリクして次に進んで下さい", this.font1, Brushes.Black, this.p2);
 			// The row count input appears only when Module1.W2 is 1.0, the same condition under
 			// which Setup_Combo creates combo1.
 			if (Module1.W2 == 1.0)
@@ -268,113 +262,88 @@ namespace CppForm
 				// The ◎ required mark is shown only on the first visit, when n5 is 1.
 				if (Module1.n5 == 1)
 				{
-					PointF pointF6 = this.p2;
-					graphics2.DrawString("◎ 杭配置行の数", this.font2, Brushes.Black, pointF6);
+					graphics2.DrawString("◎ 杭配置行の数", this.font2, Brushes.Black, this.p2);
 				}
 				else
 				{
-					PointF pointF7 = this.p2;
-					graphics2.DrawString("杭配置行の数", this.font2, Brushes.Black, pointF7);
+					graphics2.DrawString("杭配置行の数", this.font2, Brushes.Black, this.p2);
 				}
 			}
 			this.p2.X = 650;
 			this.p2.Y = 100;
 			if (Module1.n5 == 1)
 			{
-				PointF pointF8 = this.p2;
-				graphics2.DrawString("◎ 杭配置列の数", this.font1, Brushes.Black, pointF8);
+				graphics2.DrawString("◎ 杭配置列の数", this.font1, Brushes.Black, this.p2);
 			}
 			else
 			{
-				PointF pointF9 = this.p2;
-				graphics2.DrawString("杭配置列の数", this.font1, Brushes.Black, pointF9);
+				graphics2.DrawString("杭配置列の数", this.font1, Brushes.Black, this.p2);
 			}
 			this.p2.X = 430;
 			this.p2.Y = 194;
-			PointF pointF10 = this.p2;
-			graphics2.DrawString("第 1 行", this.font1, Brushes.Black, pointF10);
+			graphics2.DrawString("第 1 行", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 430;
 			this.p2.Y = 244;
-			PointF pointF11 = this.p2;
-			graphics2.DrawString("第 2 行", this.font1, Brushes.Black, pointF11);
+			graphics2.DrawString("第 2 行", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 430;
 			this.p2.Y = 294;
-			PointF pointF12 = this.p2;
-			graphics2.DrawString("第 3 行", this.font1, Brushes.Black, pointF12);
+			graphics2.DrawString("第 3 行", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 430;
 			this.p2.Y = 344;
-			PointF pointF13 = this.p2;
-			graphics2.DrawString("第 4 行", this.font1, Brushes.Black, pointF13);
+			graphics2.DrawString("第 4 行", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 430;
 			this.p2.Y = 394;
-			PointF pointF14 = this.p2;
-			graphics2.DrawString("第 5 行", this.font1, Brushes.Black, pointF14);
+			graphics2.DrawString("第 5 行", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 430;
 			this.p2.Y = 444;
-			PointF pointF15 = this.p2;
-			graphics2.DrawString("第 6 行", this.font1, Brushes.Black, pointF15);
+			graphics2.DrawString("第 6 行", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 385;
 			this.p2.Y = 494;
-			PointF pointF16 = this.p2;
-			graphics2.DrawString("第 1 列", this.font1, Brushes.Black, pointF16);
+			graphics2.DrawString("第 1 列", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 335;
 			this.p2.Y = 534;
-			PointF pointF17 = this.p2;
-			graphics2.DrawString("第 2 列", this.font1, Brushes.Black, pointF17);
+			graphics2.DrawString("第 2 列", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 285;
 			this.p2.Y = 554;
-			PointF pointF18 = this.p2;
-			graphics2.DrawString("第 3 列", this.font1, Brushes.Black, pointF18);
+			graphics2.DrawString("第 3 列", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 235;
 			this.p2.Y = 584;
-			PointF pointF19 = this.p2;
-			graphics2.DrawString("第 4 列", this.font1, Brushes.Black, pointF19);
+			graphics2.DrawString("第 4 列", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 315;
 			this.p2.Y = 144;
-			PointF pointF20 = this.p2;
-			graphics2.DrawString("図心", this.font1, Brushes.Black, pointF20);
+			graphics2.DrawString("図心", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 100;
 			this.p2.Y = 320;
-			PointF pointF21 = this.p2;
-			graphics2.DrawString("図心", this.font1, Brushes.Black, pointF21);
+			graphics2.DrawString("図心", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 215;
 			this.p2.Y = 88;
-			PointF pointF22 = this.p2;
-			graphics2.DrawString("L3", this.font1, Brushes.Black, pointF22);
+			graphics2.DrawString("L3", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 265;
 			this.p2.Y = 88;
-			PointF pointF23 = this.p2;
-			graphics2.DrawString("L2", this.font1, Brushes.Black, pointF23);
+			graphics2.DrawString("L2", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 315;
 			this.p2.Y = 88;
-			PointF pointF24 = this.p2;
-			graphics2.DrawString("L1", this.font1, Brushes.Black, pointF24);
+			graphics2.DrawString("L1", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 550;
 			this.p2.Y = 300;
-			PointF pointF25 = this.p2;
-			graphics2.DrawString("(参考図　座標及び杭本数一覧表)", this.font1, Brushes.Black, pointF25);
+			graphics2.DrawString("(参考図　座標及び杭本数一覧表)", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 550;
 			this.p2.Y = 340;
-			PointF pointF26 = this.p2;
-			graphics2.DrawString("(X1 座標　＝   (L1 + L2/2) (m)　: ( 6本)", this.font1, Brushes.Black, pointF26);
+			graphics2.DrawString("(X1 座標　＝   (L1 + L2/2) (m)　: ( 6本)", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 550;
 			this.p2.Y = 370;
-			PointF pointF27 = this.p2;
-			graphics2.DrawString("(X2 座標　＝　          L2/2 (m)　: ( 6本)", this.font1, Brushes.Black, pointF27);
+			graphics2.DrawString("(X2 座標　＝　          L2/2 (m)　: ( 6本)", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 550;
 			this.p2.Y = 400;
-			PointF pointF28 = this.p2;
-			graphics2.DrawString("(X3 座標　＝　      ー L2/2 (m)　: ( 6本)", this.font1, Brushes.Black, pointF28);
+			graphics2.DrawString("(X3 座標　＝　      ー L2/2 (m)　: ( 6本)", this.font1, Brushes.Black, this.p2);
 			this.p2.X = 550;
 			this.p2.Y = 430;
-			PointF pointF29 = this.p2;
-			graphics2.DrawString("(X4 座標　＝ー(L3 + L2/2) (m)　: ( 6本)", this.font1, Brushes.Black, pointF29);
+			graphics2.DrawString("(X4 座標　＝ー(L3 + L2/2) (m)　: ( 6本)", this.font1, Brushes.Black, this.p2);
 			if (Module1.n5 == 1)
 			{
 				this.p2.X = 100;
 				this.p2.Y = 630;
-				PointF pointF30 = this.p2;
-				graphics2.DrawString("❋ ◎印の所は必ず選択してください。", this.font1, Brushes.Black, pointF30);
+				graphics2.DrawString("❋ ◎印の所は必ず選択してください。", this.font1, Brushes.Black, this.p2);
 			}
 			graphics2.Dispose();
 		}
@@ -414,9 +383,8 @@ namespace CppForm
 			if (Module1.W2 == 1.0)
 			{
 				Module1.Mo = 0;
-				ComboBox comboBox = new ComboBox();
-				this.combo1 = comboBox;
-				comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+				this.combo1 = new ComboBox();
+				this.combo1.DropDownStyle = ComboBoxStyle.DropDownList;
 				Size size = new Size(70, 30);
 				this.combo1.Size = size;
 				Point location = new Point(800, 115);
@@ -456,9 +424,8 @@ namespace CppForm
 				Controls.Add(this.combo1);
 				this.combo1.SelectedIndexChanged += new EventHandler(Combo_SelChanged);
 			}
-			ComboBox comboBox2 = new ComboBox();
-			this.combo2 = comboBox2;
-			comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.combo2 = new ComboBox();
+			this.combo2.DropDownStyle = ComboBoxStyle.DropDownList;
 			Size size2 = new Size(70, 25);
 			this.combo2.Size = size2;
 			Point location2 = new Point(660, 115);
@@ -505,12 +472,12 @@ namespace CppForm
 		private void Combo_SelChanged(object pSender, EventArgs pArgs)
 		{
 			// combo1 exists only when W2 is 1.0, and that same condition guards this check.
-			if (Module1.W2 == 1.0 && pSender == RuntimeHelpers.GetObjectValue(this.combo1))
+			if (Module1.W2 == 1.0 && pSender == this.combo1)
 			{
 				MessageBox.Show("行の数");
 				Module1.YN = this.combo1.SelectedIndex;
 			}
-			if (pSender != RuntimeHelpers.GetObjectValue(this.combo2))
+			if (pSender != this.combo2)
 			{
 				return;
 			}
