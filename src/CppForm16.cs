@@ -18,7 +18,7 @@ internal partial class CppForm16: Form
 	{
 		Setup_Menu();
 		this.Text = "構造計算　－16　";
-		Size size = new Size((int)(800), (int)(900));
+		Size size = new Size(800, 900);
 		base.Size = size;
 		list = new ArrayList();
 		// The paint handler redraws the page on every repaint by calling Sakuzu.

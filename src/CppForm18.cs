@@ -18,7 +18,7 @@ internal partial class CppForm18: Form
 	{
 		Setup_Menu();
 		this.Text = "構造計算　－18";
-		Size size = new Size((int)(800), (int)(900));
+		Size size = new Size(800, 900);
 		base.Size = size;
 		list = new ArrayList();
 		// The page only draws itself when h8 is zero; otherwise the form stays blank.

@@ -20,7 +20,7 @@ internal partial class CppForm19: Form
 	{
 		Setup_Menu();
 		this.Text = "構造計算　－19　";
-		Size size = new Size((int)(800), (int)(900));
+		Size size = new Size(800, 900);
 		base.Size = size;
 		list = new ArrayList();
 		this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_Paint);

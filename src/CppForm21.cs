@@ -21,7 +21,7 @@ internal partial class CppForm21: Form
 	{
 		Setup_Menu();
 		this.Text = "構造計算　－21　";
-		Size size = new Size((int)(800), (int)(1000));
+		Size size = new Size(800, 1000);
 		base.Size = size;
 		list = new ArrayList();
 		this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_Paint);

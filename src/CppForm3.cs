@@ -212,7 +212,7 @@ public partial class CppForm3 : Form
 		if (Module1.Kei == 0)
 			combo1.SelectedIndex = 0;
 		else
-			combo1.SelectedIndex = (int)Module1.W6;
+			combo1.SelectedIndex = Module1.W6;
 		//form内にcombo1を所置
 		this.Controls.Add(combo1);
 		//コンボボックス項目の編集が変更されたら、Combo_SelChanged関数が呼び出される
