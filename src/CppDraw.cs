@@ -79,21 +79,21 @@ internal static void Sakuzu(Form f, string s, double b, Font font1, Font font2)
    float sy = (float)(600 / L);
    for (int i = 0; i <= 200; i++) pt[i] = new PointF(400 + (float)Module1.Mz(-h + L * i / 200, b) * sx, 150 + (float)(L * i / 200) * sy);
    Graphics g = f.CreateGraphics();
-   Pen p1 = new Pen(Color.Black, 1);
-   Pen p3 = new Pen(Color.Red, 2);
+   Pen pen = new Pen(Color.Black, 1);
+   Pen pen2 = new Pen(Color.Red, 2);
    Point p2 = new Point(250, 20);
    g.DrawString("曲げモーメント図（" + s + "）", font2, Brushes.Black, p2);
    p2.X = 100;  p2.Y = 70;
    g.DrawString("PH ＝ " + Module1.PH3.ToString("0.00") + " (KN)　 Mt ＝ " + Module1.Mt3.ToString("0.00") + " (KN・m)　 β ＝ " + b.ToString("0.0000") + " (1/m)　 h ＝ " + h.ToString("0.0") + " (m)", font1, Brushes.Black, p2);
-   g.DrawRectangle(p1, 394, 150, 12, 600);
-   g.DrawLine(p1, 150, 150 + (float)h * sy, 650, 150 + (float)h * sy);
+   g.DrawRectangle(pen, 394, 150, 12, 600);
+   g.DrawLine(pen, 150, 150 + (float)h * sy, 650, 150 + (float)h * sy);
    p2.X = 150;  p2.Y = 130 + (int)(h * sy);
    g.DrawString("地表面", font1, Brushes.Black, p2);
    p2.X = 330;  p2.Y = 755;
    g.DrawString("z ＝ 5/β ＝ " + (5 / b).ToString("0.00") + " (m)", font1, Brushes.Black, p2);
-   g.DrawLine(p1, 400, 150, pt[0].X, 150);
-   g.DrawLine(p1, 400, 150 + (float)(h + zm) * sy, 400 + (float)Mm * sx, 150 + (float)(h + zm) * sy);
-   g.DrawLines(p3, pt);
+   g.DrawLine(pen, 400, 150, pt[0].X, 150);
+   g.DrawLine(pen, 400, 150 + (float)(h + zm) * sy, 400 + (float)Mm * sx, 150 + (float)(h + zm) * sy);
+   g.DrawLines(pen2, pt);
    p2.X = 560;  p2.Y = 140;
    g.DrawString("杭頭 Mt ＝ " + Module1.Mt3.ToString("0.00") + " (KN・m)", font1, Brushes.Black, p2);
    p2.X = 560;  p2.Y = 140 + (int)(h * sy) + 15;
@@ -101,7 +101,7 @@ internal static void Sakuzu(Form f, string s, double b, Font font1, Font font2)
    p2.X = 560;  p2.Y = 140 + (int)((h + zm) * sy) + 30;
    g.DrawString("地中部最大 M ＝ " + Mm.ToString("0.00") + " (KN・m)\n　　　　　 z ＝ " + zm.ToString("0.00") + " (m)", font1, Brushes.Black, p2);
    g.Dispose();
-   p1.Dispose();
-   p3.Dispose();
+   pen.Dispose();
+   pen2.Dispose();
 }
 }

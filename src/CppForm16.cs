@@ -26,7 +26,7 @@ internal partial class CppForm16: Form
 		font1 = new Font("MS 明朝", 10f);
 		font2 = new Font("MS 明朝", 12f);
 		font3 = new Font("MS 明朝", 9f);
-		// Copies the first stage's loads and k coefficients into the shared stage-3 slots that
+		// Copies the 常時 loads and spring constants into Pph3, Ppn3, Mm3 and k31..k34, which
 		// this page's drawing reads, so this must run before the first paint.
 		Module1.Pph3 = Module1.Ho1;
 		Module1.Ppn3 = Module1.V1;
@@ -57,8 +57,8 @@ internal partial class CppForm16: Form
 	}
 
 	/// <summary>
-	/// Solves the displacement method for the stage-3 slots through Module1.Heni and draws it on f;
-	/// CppForm18 draws the 地震時 page with it too.
+	/// Solves the displacement method for Pph3, Ppn3, Mm3 and k31..k34 through Module1.Heni and
+	/// draws it on f; CppForm18 draws the 地震時 page with it too.
 	/// </summary>
 	internal static void Sakuzu(Form f, string s, Font font1, Font font2)
 	{

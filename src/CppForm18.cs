@@ -29,7 +29,7 @@ internal partial class CppForm18: Form
 		font1 = new Font("MS 明朝", 10f);
 		font2 = new Font("MS 明朝", 12f);
 		font3 = new Font("MS 明朝", 9f);
-		// Fills the shared stage-3 slots from the second set of loads and coefficients, replacing
+		// Fills Pph3, Ppn3, Mm3 and k31..k34 from the 地震時 loads and spring constants, replacing
 		// whatever an earlier page left there.
 		Module1.Pph3 = Module1.Ho2;
 		Module1.Ppn3 = Module1.V2;

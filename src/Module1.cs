@@ -100,7 +100,7 @@ static class Module1
 
 	/// <summary>
 	/// Displacement method for vertical piles: solves the three equations for the loads and spring
-	/// constants in the stage-3 slots, and stores the displacements and each pile's head force.
+	/// constants in Pph3, Ppn3, Mm3 and k31..k34, and stores the displacements and each pile's head force.
 	/// </summary>
 	public static double[] Heni()
 	{
